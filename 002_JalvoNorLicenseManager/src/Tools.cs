@@ -24,7 +24,8 @@ namespace JalvoNor.LicenseManager
 
         public static string GetUrl()
         {
-            return webserviceUrlProd;
+            // LICENSE_WEBSERVICE_URL, when set, points the program at another server.
+            return Environment.GetEnvironmentVariable("LICENSE_WEBSERVICE_URL") ?? webserviceUrlProd;
         }
 
         public static string GetHardwareId()
@@ -178,7 +179,8 @@ namespace JalvoNor.LicenseManager
                 {
                     // Connect on a UDP socket sends no packet. It only makes the OS pick the local
                     // address of the outgoing route, which is then read back.
-                    socket.Connect("8.8.8.8", 65530);
+                    // LICENSE_IP_PROBE_HOST, when set, takes the place of the public address.
+                    socket.Connect(Environment.GetEnvironmentVariable("LICENSE_IP_PROBE_HOST") ?? "8.8.8.8", 65530);
                     IPEndPoint endPoint = socket.LocalEndPoint as IPEndPoint;
 
                     return endPoint.Address.ToString();
