@@ -25,8 +25,7 @@ namespace JalvoNor.LicenseManager
         {
             get
             {
-                // This reports only whether the overlay panel exists. base.Enabled is never
-                // changed by this property, so the button underneath stays enabled.
+                // The overlay panel exists exactly while base.Enabled is false.
                 return disabler == null;
             }
             set
@@ -34,6 +33,8 @@ namespace JalvoNor.LicenseManager
                 // Disabling adds the overlay to Parent, so the button must already be placed in a
                 // container when Enabled is set to false.
                 EnableDisable(value);
+                // The base button follows, so it takes no keyboard focus or Space/Enter while disabled.
+                base.Enabled = value;
             }
         }
 
@@ -51,6 +52,7 @@ namespace JalvoNor.LicenseManager
                     // Enabling again removes the overlay and drops the reference. Enabled then
                     // reads true, and a later disable builds a new panel.
                     Parent.Controls.Remove(disabler);
+                    disabler.Dispose();
                     disabler = null;
                 }
             }
@@ -107,6 +109,7 @@ namespace JalvoNor.LicenseManager
             {
                 PaintEventArgs pea = new PaintEventArgs(disabler.CreateGraphics(), pevent.ClipRectangle);
                 base.OnPaint(pevent);
+                pea.Graphics.Dispose();
             }
             else
                 base.OnPaint(pevent);

@@ -44,8 +44,8 @@ namespace JalvoNor.LicenseManager
                     new Rectangle(this.Width - wh - 7, 6, wh, wh)
                     : new Rectangle(7, 6, wh, wh);
 
-                SolidBrush sb = new SolidBrush(Color.FromArgb(42, 87, 154));
-                e.Graphics.FillEllipse(this.Checked ? sb : Brushes.WhiteSmoke, r);
+                using (SolidBrush sb = new SolidBrush(Color.FromArgb(42, 87, 154)))
+                    e.Graphics.FillEllipse(this.Checked ? sb : Brushes.WhiteSmoke, r);
             }
         }
     }

@@ -43,8 +43,8 @@ namespace JalvoNor.LicenseManager
                     if (rect.Width == 0)
                         rect.Width = 1; // Can't draw a rect with Width or Height = 0
 
-                    LinearGradientBrush brush = new LinearGradientBrush(rect, this.BackColor, this.ForeColor, LinearGradientMode.Vertical);
-                    offscreen.FillRectangle(brush, 2, 2, rect.Width, rect.Height);
+                    using (LinearGradientBrush brush = new LinearGradientBrush(rect, this.BackColor, this.ForeColor, LinearGradientMode.Vertical))
+                        offscreen.FillRectangle(brush, 2, 2, rect.Width, rect.Height);
 
                     e.Graphics.DrawImage(offscreenImage, 0, 0);
                     offscreenImage.Dispose();

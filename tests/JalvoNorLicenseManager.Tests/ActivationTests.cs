@@ -69,6 +69,21 @@ namespace JalvoNorLicenseManager.Tests
         }
 
         [Fact]
+        public void DisabledActivateSendsNothingWhenPressedFromTheKeyboard()
+        {
+            using (MainForm form = new MainForm(new string[0]))
+            {
+                form.Show();
+                form.btnActivate.PerformClick();
+                Stopwatch watch = Stopwatch.StartNew();
+                while (server.LastRequest == null && watch.Elapsed < TimeSpan.FromSeconds(2))
+                    Application.DoEvents();
+
+                Assert.Null(server.LastRequest);
+            }
+        }
+
+        [Fact]
         public void UnreachableServerShowsTheConnectionError()
         {
             server.Dispose();
